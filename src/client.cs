@@ -20,9 +20,8 @@ namespace ConsoleApplication1
             HttpResponseMessage response = client.GetAsync("api/values").Result;
             if (response.IsSuccessStatusCode)
             {
-                var temp =  response.Content.ReadAsStringAsync();
-                var tt = temp.Result;
-                Console.Write(string.Format("\n  {0}", tt));
+                var body = response.Content.ReadAsStringAsync().Result;
+                Console.Write(string.Format("\n  {0}", body));
                 // This second read of the body works because GetAsync buffers the whole reply by
                 // default. Deserializing throws if the body is not a JSON array of strings.
                 var item = response.Content.ReadAsAsync<IEnumerable<string>>().Result;
