@@ -24,10 +24,10 @@ namespace ConsoleApplication1
                 Console.Write(string.Format("\n  {0}", body));
                 // This second read of the body works because GetAsync buffers the whole reply by
                 // default. Deserializing throws if the body is not a JSON array of strings.
-                var item = response.Content.ReadAsAsync<IEnumerable<string>>().Result;
-                foreach (var item1 in item)
+                var values = response.Content.ReadAsAsync<IEnumerable<string>>().Result;
+                foreach (var value in values)
                 {
-                    Console.Write(string.Format("\n  {0}", item1));
+                    Console.Write(string.Format("\n  {0}", value));
                 }
             }
             else
